@@ -141,8 +141,10 @@ public class CleanupScene : MonoBehaviour {
 		}
 		
 		// Runs once: b_EnableFwdBtn latches, so the sound and button slide happen a single time.
-		// f_MachineValue is reset to 0 in Start and is expected to climb past 3 while the machine
-		// runs.
+		// f_MachineValue is reset to 0 in Start and climbs by the frame time while the machine
+		// runs, so Next comes after 3 seconds of mowing.
+		if(GameManager.Instance.b_AllGarbage)
+			GameManager.Instance.f_MachineValue += Time.deltaTime;
 		if(GameManager.Instance.f_MachineValue > 3.0f && !GameManager.Instance.b_EnableFwdBtn)
 		{
 			GameManager.Instance.b_EnableFwdBtn = true;
