@@ -28,10 +28,10 @@ public abstract class Play
 
     protected static Vector3 At(string name) { return GameObject.Find(name).transform.position; }
 
-    /// <summary>From the menu through the yard: the bugs, the litter, the mower and Next.</summary>
-    protected void ClearYard()
+    /// <summary>From the menu, or in the yard, through the yard: the bugs, the litter, the mower and Next.</summary>
+    protected void ClearYard(bool fromMenu = true)
     {
-        Do("wait 8", "tap PlayBtn", "wait 2");
+        if (fromMenu) Do("wait 8", "tap PlayBtn", "wait 2");
         for (int i = 1; i <= 5; i++) Do("tap Bug" + i);
         Do("wait 1");
         foreach (string piece in new[] { "GarbageOne", "GarbageTwo", "GarbageThree", "GarbageFour", "GarbageFive", "GarbageSix", "GarbageSeven" })
