@@ -13,7 +13,7 @@ public static class FruitGarden
         {
             GameObject fruits = Scene.Make("P" + tree, holes[tree - 1].x, holes[tree - 1].y + 1.2f);
             for (int i = 0; i < 2; i++)
-                Scene.Make("Fruit", -0.3f + 0.6f * i, 0f, fruits).Animator(1f, "anim_final_apple", "anim_final_yellow");
+                Scene.Make("P" + tree + "Fruit" + (i + 1), -0.3f + 0.6f * i, 0f, fruits).Animator(1f, "anim_final_apple", "anim_final_yellow");
         }
     }
 }

@@ -275,8 +275,8 @@ public class FinalFrtSceneTest : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// After the second hole, the picker leaves without drag and Plant1 slides in; sowing must be
-	/// started from elsewhere, because nothing here re-enables the seed button.
+	/// After the second hole, the picker leaves without drag, Plant1 slides in and the seed button
+	/// is turned on, so sowing starts.
 	/// </summary>
 	void StopDigSecond()
 	{
@@ -295,6 +295,7 @@ public class FinalFrtSceneTest : MonoBehaviour {
 		GameObject.Find ("TreeSound").GetComponent <AudioSource>().Play ();
 
 		iTween.MoveTo (GameObject.Find ("Plant1"), iTween.Hash ("position", new Vector3 (-3.58357f,0.06031834f,0f), "easeType", iTween.EaseType.easeOutQuad, "loopType", iTween.LoopType.none, "time", 0.8f, "oncomplete",string.Empty, "oncompletetarget", gameObject));
+		GameManager.Instance.b_EnableSeedBtn = true;
 	}
 
 	/// <summary>
