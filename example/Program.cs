@@ -42,7 +42,7 @@ public static class Program
         else if (words[0] == "tap" && words.Length == 2 && Place(words[1]) != null)
         {
             // A player taps what is in view: something still coming in is waited for, up to 2 s.
-            for (int i = 0; i < 60 && !InView(Place(words[1]).Value); i++) Engine.Step();
+            for (int i = 0; i < 60 && !Engine.InView(Place(words[1]).Value); i++) Engine.Step();
             Drag(Place(words[1]).Value, Place(words[1]).Value);
         }
         else if (words[0] == "drag" && words.Length == 3 && Place(words[1]) != null && Place(words[2]) != null)
@@ -56,11 +56,6 @@ public static class Program
         GameObject go = GameObject.Find(name);
         if (go == null) return null;
         return go.transform.position;
-    }
-
-    static bool InView(Vector3 position)
-    {
-        return Math.Abs(position.x) <= 5.33f && Math.Abs(position.y) <= 3f;
     }
 
     /// <summary>Presses at one point, moves the pointer there in steps of 0.1, then releases.</summary>

@@ -89,18 +89,31 @@ namespace UnityEngine
             wasPressed = pressed;
         }
 
+        /// <summary>The camera's view: orthographic size 3 at 16:9.</summary>
+        public static bool InView(Vector3 point)
+        {
+            return Math.Abs(point.x) <= 5.33f && Math.Abs(point.y) <= 3f;
+        }
+
         /// <summary>The topmost object (least z) whose BoxCollider holds the pointer, inside the camera's view.</summary>
         static GameObject Pick()
         {
-            if (Math.Abs(pointer.x) > 5.33f || Math.Abs(pointer.y) > 3f) return null;
+            if (!InView(pointer)) return null;
             return GameObject.live.Where(g => g.GetComponent<BoxCollider>() != null && Holds(g.transform, g.GetComponent<BoxCollider>().size, pointer))
                 .OrderBy(g => g.transform.position.z).FirstOrDefault();
+        }
+
+        /// <summary>A box's width and height: its size times localScale.</summary>
+        static Vector2 Extent(Transform t, float width, float height)
+        {
+            return new Vector2(width * Math.Abs(t.localScale.x), height * Math.Abs(t.localScale.y));
         }
 
         static bool Holds(Transform t, Vector3 size, Vector3 point)
         {
             Vector3 p = t.position;
-            return Math.Abs(point.x - p.x) < size.x * Math.Abs(t.localScale.x) / 2 && Math.Abs(point.y - p.y) < size.y * Math.Abs(t.localScale.y) / 2;
+            Vector2 e = Extent(t, size.x, size.y);
+            return Math.Abs(point.x - p.x) < e.x / 2 && Math.Abs(point.y - p.y) < e.y / 2;
         }
 
         /// <summary>Each pair of Collider2D boxes that begins to overlap tells both objects.</summary>
@@ -122,9 +135,9 @@ namespace UnityEngine
 
         static bool Overlap(Collider2D a, Collider2D b)
         {
-            Vector3 pa = a.transform.position, pb = b.transform.position, sa = a.transform.localScale, sb = b.transform.localScale;
-            float wa = a.size.x * Math.Abs(sa.x), ha = a.size.y * Math.Abs(sa.y), wb = b.size.x * Math.Abs(sb.x), hb = b.size.y * Math.Abs(sb.y);
-            return wa * ha > 0 && wb * hb > 0 && Math.Abs(pa.x - pb.x) < (wa + wb) / 2 && Math.Abs(pa.y - pb.y) < (ha + hb) / 2;
+            Vector3 pa = a.transform.position, pb = b.transform.position;
+            Vector2 ea = Extent(a.transform, a.size.x, a.size.y), eb = Extent(b.transform, b.size.x, b.size.y);
+            return ea.x * ea.y > 0 && eb.x * eb.y > 0 && Math.Abs(pa.x - pb.x) < (ea.x + eb.x) / 2 && Math.Abs(pa.y - pb.y) < (ea.y + eb.y) / 2;
         }
     }
 }
