@@ -151,7 +151,7 @@ public class CleanupScene : MonoBehaviour {
 			GameObject.Find("GoodSound").GetComponent<AudioSource>().Play();
 			iTween.MoveTo(GameObject.Find("BtnNext"),new Vector3(3.56f,1.31f,-1),0.5f);
 		}
-		if(Input.GetKey(KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 
 				Prime31.TransitionKit.TriangleSlicesTransition t = new Prime31.TransitionKit.TriangleSlicesTransition();

@@ -49,11 +49,12 @@ public class Drag : MonoBehaviour
         
         // This box, x from -3.97 to -2.26 and y from -2.33 to -0.14, is the dustbin drop area.
         // Inside it the item snaps into the bin, drops to sort order 6 and CleanupScene is told
-        // its name, on every drag frame it stays inside.
+        // its name. CleanupScene removes this component, so the cursor is shown again here.
         if (transform.position.x > -3.97f && transform.position.y > -2.33f && transform.position.x < -2.26f && transform.position.y < -0.14f)
         {
             gameObject.transform.localPosition = new Vector2(-3.082824f,-1.134197f);
             gameObject.GetComponent<tk2dSprite>().SortingOrder = 6;
+            Cursor.visible = true;
            GameObject.Find("CleanUpScene").GetComponent<CleanupScene>().DustbinObject(transform.name);
         }
 
@@ -68,8 +69,7 @@ public class Drag : MonoBehaviour
     void OnMouseUp()
     {
         Cursor.visible = true;
-        // The item always snaps back on release, even after being binned; CleanupScene handles
-        // what becomes of binned items.
+        // An item dropped outside the bin snaps back; a binned one no longer has this component.
         gameObject.transform.localPosition = Pos;
         gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
 

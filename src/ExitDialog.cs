@@ -32,7 +32,7 @@ public class ExitDialog : MonoBehaviour {
     void Update () 
     {
         // Escape (the back key) slides the dialog to the origin unless Yes was chosen.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {   
             if(!GameManager.Instance.b_ExitDialogEnabled)
             {

@@ -23,7 +23,7 @@ public class FinalFrtSceneTest : MonoBehaviour {
 
 		GameManager.Instance.b_Tree1Done = false;
 		GameManager.Instance.b_Tree2Done =false;
-		GameManager.Instance.b_AllFlwDone = false;
+		GameManager.Instance.b_AllTreeDone = false;
 
 		GameObject.Find ("Fireworks1").GetComponent<Renderer>().sortingOrder = 10;
 		GameObject.Find ("Fireworks2").GetComponent<Renderer>().sortingOrder = 10;

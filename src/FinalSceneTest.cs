@@ -240,6 +240,7 @@ public class FinalSceneTest : MonoBehaviour
 			iTween.ScaleTo (GameObject.Find ("Sand3"), iTween.Hash ("scale", new Vector3 (1f, 1f, 0.0f), "easeType", iTween.EaseType.linear, "time", 3f, "oncomplete", "StopSandThird", "oncompletetarget", this.gameObject));
 			Destroy (GameObject.Find ("HelpArrow").GetComponent<iTween> ());
 			GameObject.Find ("HelpArrow").transform.position = new Vector2 (5.227256f, -0.7541937f);
+			GameObject.Find ("Sand3Collider").transform.position = new Vector2 (0.05f, -2.89f);
 		}
 	}
 

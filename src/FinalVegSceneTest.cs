@@ -26,14 +26,14 @@ public class FinalVegSceneTest : MonoBehaviour
 		GameManager.Instance.b_EnableSeedBtn = false ;
 		GameManager.Instance.i_SeedCount = 0 ;
 		// The veg flags are cleared on entry because GameManager keeps them across scenes. They
-		// are assumed to be set true elsewhere, as each plant gets watered. b_AllVegDone is not
-		// cleared here.
+		// are assumed to be set true elsewhere, as each plant gets watered. b_AllVegDone is
+		// cleared too, or a second visit would never reach the finale.
 		GameManager.Instance.b_Veg1Done = false;
 		GameManager.Instance.b_Veg2Done = false;
 		GameManager.Instance.b_Veg3Done = false;
 		GameManager.Instance.b_Veg4Done = false;
 		GameManager.Instance.b_Veg5Done = false;
-		GameManager.Instance.b_AllFlwDone = false ;
+		GameManager.Instance.b_AllVegDone = false ;
 		GameObject.Find ("Fireworks1").GetComponent<Renderer>().sortingOrder = 10 ;
 		GameObject.Find ("Fireworks2").GetComponent<Renderer>().sortingOrder = 10 ;
 		GameObject.Find ("Fireworks3").GetComponent<Renderer>().sortingOrder = 10 ;

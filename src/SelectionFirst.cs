@@ -72,9 +72,9 @@ public class SelectionFirst : MonoBehaviour {
 
     void Update()
     {
-        // GetKey is true every frame the key is held, so a new transition is built each of those
-        // frames.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame the key goes down, so a held key builds one
+        // transition.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Prime31.TransitionKit.VerticalSlicesTransition transition = new Prime31.TransitionKit.VerticalSlicesTransition()
             {

@@ -165,7 +165,7 @@ public class SelectionSecond : MonoBehaviour {
     void Update()
     {
 
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Prime31.TransitionKit.RippleTransition transition = new Prime31.TransitionKit.RippleTransition()
             {

@@ -17,6 +17,8 @@ namespace UnityEngine
         public static Vector3 pointer;
         public static bool pressed;
         public static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        /// <summary>The keys held in the frame before, so that a key goes down once a press.</summary>
+        internal static readonly HashSet<KeyCode> keysBefore = new HashSet<KeyCode>();
 
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static int? nextLevel;
@@ -34,6 +36,7 @@ namespace UnityEngine
             behaviours.Clear();
             touching.Clear();
             keys.Clear();
+            keysBefore.Clear();
             pressed = wasPressed = quit = false;
             held = null;
             nextLevel = null;
@@ -67,6 +70,8 @@ namespace UnityEngine
                 foreach (var r in due) { mb.routines.Remove(r); mb.Resume(r.routine); }
             }
             behaviours.RemoveAll(mb => mb.destroyed);
+            keysBefore.Clear();
+            keysBefore.UnionWith(keys);
             Triggers();
             if (nextLevel.HasValue)
             {

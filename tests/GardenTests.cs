@@ -20,6 +20,14 @@ public class GardenTests : Play
         for (int i = 1; i <= holes; i++) Do("drag Shower Sand" + i);
     }
 
+    /// <summary>Enters the same garden again in the same run.</summary>
+    void Revisit(int level)
+    {
+        lines.Clear();
+        Application.LoadLevel(level);
+        Do("wait 2");
+    }
+
     void AssertFinale()
     {
         Assert.Null(GameObject.Find("Shower").GetComponent<DragShower>());
@@ -50,6 +58,9 @@ public class GardenTests : Play
         Assert.Contains("clip anim_l_carrot on Plant4", lines);
         Assert.Contains("clip anim_l_carrot on Plant5", lines);
         AssertFinale();
+        Revisit(4);
+        Grow(5, 5);
+        AssertFinale();
     }
 
     [Fact]
@@ -62,6 +73,9 @@ public class GardenTests : Play
         Assert.Equal(-3.58357f, At("Plant1").x, 3);
         Assert.Contains("clip anim_final_apple on P1Fruit2", lines);
         Assert.Contains("clip anim_final_apple on P2Fruit1", lines);
+        AssertFinale();
+        Revisit(5);
+        Grow(2, 5);
         AssertFinale();
     }
 

@@ -27,6 +27,11 @@ public class PickerTests : Play
         Do("key escape", "wait 1");
         Assert.Equal(1, Application.loadedLevel);
         Assert.Equal(0, GameManager.Instance.i_UserSelection);
+        // A held key goes back once: the yard does not take it on to the menu.
+        ClearYard(false);
+        HoldEscape("1");
+        Do("wait 1");
+        Assert.Equal(1, Application.loadedLevel);
     }
 
     [Fact]
@@ -60,6 +65,10 @@ public class PickerTests : Play
         Do("tap FlowerBtn", "wait 3", "tap BackBtn", "wait 1.1");
         Assert.Equal(2, Application.loadedLevel);
         Do("tap FlowerBtn", "wait 3", "key escape", "wait 1.1");
+        Assert.Equal(2, Application.loadedLevel);
+        Do("tap FlowerBtn", "wait 3");
+        HoldEscape("1.5");
+        Do("wait 1");
         Assert.Equal(2, Application.loadedLevel);
     }
 }

@@ -26,6 +26,14 @@ public abstract class Play
 
     protected int Count(string line) { return lines.Count(l => l == line); }
 
+    /// <summary>Holds Escape down for that many seconds, then lets it go.</summary>
+    protected void HoldEscape(string seconds)
+    {
+        Engine.keys.Add(KeyCode.Escape);
+        Do("wait " + seconds);
+        Engine.keys.Remove(KeyCode.Escape);
+    }
+
     protected static Vector3 At(string name) { return GameObject.Find(name).transform.position; }
 
     /// <summary>From the menu, or in the yard, through the yard: the bugs, the litter, the mower and Next.</summary>
