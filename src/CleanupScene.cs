@@ -103,7 +103,7 @@ public class CleanupScene : MonoBehaviour {
 				GameObject.Find("YeSound").GetComponent<AudioSource>().Play();
 				GameObject.Find("StarParticle").GetComponent<ParticleSystem>().Play();
 				GameObject.Find("GlassParticle").GetComponent<ParticleSystem>().Play();
-				iTween.MoveTo(GameObject.Find("Dustbin"),(Vector2)new Vector2(-3.232661f,-1.745541f),0.5f);
+				iTween.MoveTo(GameObject.Find("Dustbin"),new Vector2(-3.232661f,-1.745541f),0.5f);
 				
 				GameObject.Find("GarbageOne").AddComponent<Drag>();
 				GameObject.Find("GarbageTwo").AddComponent<Drag>();
@@ -122,7 +122,7 @@ public class CleanupScene : MonoBehaviour {
 			{
 				GameManager.Instance.b_AllGarbage = true;
 				
-				iTween.MoveTo(GameObject.Find("Dustbin"),(Vector2)new Vector2(-7.232661f,-1.745541f),0.5f);
+				iTween.MoveTo(GameObject.Find("Dustbin"),new Vector2(-7.232661f,-1.745541f),0.5f);
 				// Removing the parent containers clears any leftover bug and litter objects at
 				// once.
 				Destroy(GameObject.Find("Garbage"));
@@ -136,7 +136,7 @@ public class CleanupScene : MonoBehaviour {
 				if(!GameObject.Find("MachineSound").GetComponent<AudioSource>().isPlaying)
 					GameObject.Find("MachineSound").GetComponent<AudioSource>().Play();
 				
-				iTween.MoveTo(GameObject.Find("Machine"),(Vector2)new Vector2(1.864045f,-0.06172341f),0.5f);
+				iTween.MoveTo(GameObject.Find("Machine"),new Vector2(1.864045f,-0.06172341f),0.5f);
 			}	
 		}
 		
