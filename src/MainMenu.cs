@@ -73,14 +73,14 @@ public class MainMenu : MonoBehaviour {
         if(!GameManager.Instance.b_ExitDialogEnabled)
         {
             // Loads build index 1 behind a one-second ripple.
-            Prime31.TransitionKit.RippleTransition transistionWithDelegate = new Prime31.TransitionKit.RippleTransition
+            Prime31.TransitionKit.RippleTransition transition = new Prime31.TransitionKit.RippleTransition
                 {
                     nextScene = 1,
                     duration = 1f,
                     amplitude = 1500f,
                     speed = 20f
                 };
-            Prime31.TransitionKit.TransitionKit.instance.transitionWithDelegate( transistionWithDelegate );
+            Prime31.TransitionKit.TransitionKit.instance.transitionWithDelegate( transition );
         }
         
     }
