@@ -391,34 +391,34 @@ public class FinalFrtSceneTest : MonoBehaviour {
 		if (GameManager.Instance.i_SeedCount == 1) {
 			// A missing S group makes GameObject.Find return null and this loop throw.
 			for (int i=0; i<GameObject.Find ("S1").transform.childCount; i++) {
-				GameObject parent = GameObject.Find("S1").transform.GetChild (i).gameObject;
+				GameObject seed = GameObject.Find("S1").transform.GetChild (i).gameObject;
 				
-				iTween.ScaleTo(parent, iTween.Hash("scale", new Vector3(1f,1f,0f), "easeType", iTween.EaseType.linear, "time", 2f, "delay", 1f));
+				iTween.ScaleTo(seed, iTween.Hash("scale", new Vector3(1f,1f,0f), "easeType", iTween.EaseType.linear, "time", 2f, "delay", 1f));
 			}
 			
 		} else if (GameManager.Instance.i_SeedCount == 2) {
 			for (int i=0; i<GameObject.Find ("S2").transform.childCount; i++) {
-				GameObject parent = GameObject.Find("S2").transform.GetChild (i).gameObject;
+				GameObject seed = GameObject.Find("S2").transform.GetChild (i).gameObject;
 				
-				iTween.ScaleTo(parent, iTween.Hash("scale", new Vector3(1f,1f,0f), "easeType", iTween.EaseType.linear, "time", 2f, "delay", 1f));
+				iTween.ScaleTo(seed, iTween.Hash("scale", new Vector3(1f,1f,0f), "easeType", iTween.EaseType.linear, "time", 2f, "delay", 1f));
 			}
 		} else if (GameManager.Instance.i_SeedCount == 3) {
 			for (int i=0; i<GameObject.Find ("S3").transform.childCount; i++) {
-				GameObject parent = GameObject.Find("S3").transform.GetChild (i).gameObject;
+				GameObject seed = GameObject.Find("S3").transform.GetChild (i).gameObject;
 				
-				iTween.ScaleTo(parent, iTween.Hash("scale", new Vector3(1f,1f,0f), "easeType", iTween.EaseType.linear, "time", 2f, "delay", 1f));
+				iTween.ScaleTo(seed, iTween.Hash("scale", new Vector3(1f,1f,0f), "easeType", iTween.EaseType.linear, "time", 2f, "delay", 1f));
 			}
 		} else if (GameManager.Instance.i_SeedCount == 4) {
 			for (int i=0; i<GameObject.Find ("S4").transform.childCount; i++) {
-				GameObject parent = GameObject.Find("S4").transform.GetChild (i).gameObject;
+				GameObject seed = GameObject.Find("S4").transform.GetChild (i).gameObject;
 				
-				iTween.ScaleTo(parent, iTween.Hash("scale", new Vector3(1f,1f,0f), "easeType", iTween.EaseType.linear, "time", 2f, "delay", 1f));
+				iTween.ScaleTo(seed, iTween.Hash("scale", new Vector3(1f,1f,0f), "easeType", iTween.EaseType.linear, "time", 2f, "delay", 1f));
 			}
 		} else if (GameManager.Instance.i_SeedCount == 5) {
 			for (int i=0; i<GameObject.Find ("S5").transform.childCount; i++) {
-				GameObject parent = GameObject.Find("S5").transform.GetChild (i).gameObject;
+				GameObject seed = GameObject.Find("S5").transform.GetChild (i).gameObject;
 				
-				iTween.ScaleTo(parent, iTween.Hash("scale", new Vector3(1f,1f,0f), "easeType", iTween.EaseType.linear, "time", 2f, "delay", 1f));
+				iTween.ScaleTo(seed, iTween.Hash("scale", new Vector3(1f,1f,0f), "easeType", iTween.EaseType.linear, "time", 2f, "delay", 1f));
 			}
 		}
 	}

@@ -613,42 +613,42 @@ public class FinalVegSceneTest : MonoBehaviour
 	{
 		if(GameManager.Instance.i_SeedCount == 1)
 		{
-			for(int childCount = 0 ; childCount < GameObject.Find("S1").transform.childCount ; childCount ++)
+			for(int i = 0 ; i < GameObject.Find("S1").transform.childCount ; i ++)
 			{
-				GameObject item = GameObject.Find("S1").transform.GetChild(childCount).gameObject ;
-				iTween.ScaleTo(item,iTween.Hash("scale",new Vector3(1f,1f,0f),"easeType",iTween.EaseType.linear,"time",2f,"delay",1f));
+				GameObject seed = GameObject.Find("S1").transform.GetChild(i).gameObject ;
+				iTween.ScaleTo(seed,iTween.Hash("scale",new Vector3(1f,1f,0f),"easeType",iTween.EaseType.linear,"time",2f,"delay",1f));
 			}
 		}
 		else if(GameManager.Instance.i_SeedCount == 2)
 		{
-			for(int childCount = 0 ; childCount < GameObject.Find("S2").transform.childCount ; childCount ++)
+			for(int i = 0 ; i < GameObject.Find("S2").transform.childCount ; i ++)
 			{
-				GameObject item = GameObject.Find("S2").transform.GetChild(childCount).gameObject ;
-				iTween.ScaleTo(item,iTween.Hash("scale",new Vector3(1f,1f,0f),"easeType",iTween.EaseType.linear,"time",2f,"delay",1f));
+				GameObject seed = GameObject.Find("S2").transform.GetChild(i).gameObject ;
+				iTween.ScaleTo(seed,iTween.Hash("scale",new Vector3(1f,1f,0f),"easeType",iTween.EaseType.linear,"time",2f,"delay",1f));
 			}
 		}
 		else if(GameManager.Instance.i_SeedCount == 3)
 		{
-			for(int childCount = 0 ; childCount < GameObject.Find("S3").transform.childCount ; childCount ++)
+			for(int i = 0 ; i < GameObject.Find("S3").transform.childCount ; i ++)
 			{
-				GameObject item = GameObject.Find("S3").transform.GetChild(childCount).gameObject ;
-				iTween.ScaleTo(item,iTween.Hash("scale",new Vector3(1f,1f,0f),"easeType",iTween.EaseType.linear,"time",2f,"delay",1f));
+				GameObject seed = GameObject.Find("S3").transform.GetChild(i).gameObject ;
+				iTween.ScaleTo(seed,iTween.Hash("scale",new Vector3(1f,1f,0f),"easeType",iTween.EaseType.linear,"time",2f,"delay",1f));
 			}
 		}
 		else if(GameManager.Instance.i_SeedCount == 4)
 		{
-			for(int childCount = 0 ; childCount < GameObject.Find("S4").transform.childCount ; childCount ++)
+			for(int i = 0 ; i < GameObject.Find("S4").transform.childCount ; i ++)
 			{
-				GameObject item = GameObject.Find("S4").transform.GetChild(childCount).gameObject ;
-				iTween.ScaleTo(item,iTween.Hash("scale",new Vector3(1f,1f,0f),"easeType",iTween.EaseType.linear,"time",2f,"delay",1f));
+				GameObject seed = GameObject.Find("S4").transform.GetChild(i).gameObject ;
+				iTween.ScaleTo(seed,iTween.Hash("scale",new Vector3(1f,1f,0f),"easeType",iTween.EaseType.linear,"time",2f,"delay",1f));
 			}
 		}
 		else if(GameManager.Instance.i_SeedCount == 5)
 		{
-			for(int childCount = 0 ; childCount < GameObject.Find("S5").transform.childCount ; childCount ++)
+			for(int i = 0 ; i < GameObject.Find("S5").transform.childCount ; i ++)
 			{
-				GameObject item = GameObject.Find("S5").transform.GetChild(childCount).gameObject ;
-				iTween.ScaleTo(item,iTween.Hash("scale",new Vector3(1f,1f,0f),"easeType",iTween.EaseType.linear,"time",2f,"delay",1f));
+				GameObject seed = GameObject.Find("S5").transform.GetChild(i).gameObject ;
+				iTween.ScaleTo(seed,iTween.Hash("scale",new Vector3(1f,1f,0f),"easeType",iTween.EaseType.linear,"time",2f,"delay",1f));
 			}
 		}
 	}
