@@ -71,7 +71,7 @@ public class FinalSceneTest : MonoBehaviour
 		yield return new WaitForSeconds (1.0f);
 		GameObject.Find("StarSecond").GetComponent<AudioSource>().Play();
 		GameObject.Find ("Fireworks2").GetComponent<ParticleEmitter> ().Emit ();
-		yield return new WaitForSeconds (0.5f+0.3f);
+		yield return new WaitForSeconds (0.8f);
 		GameObject.Find("StarThird").GetComponent<AudioSource>().Play();
 		GameObject.Find ("Fireworks3").GetComponent<ParticleEmitter> ().Emit ();
 		GameObject.Find("GoodJob").GetComponent<AudioSource>().Play();
