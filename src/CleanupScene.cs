@@ -197,7 +197,7 @@ public class CleanupScene : MonoBehaviour {
 			GameManager.Instance.b_IsGarbageSeven = true;
 	}
 	/// <summary>
-	/// Presumably invoked by a button message; always moves on to scene 2.
+	/// BtnNext's tap calls it; always moves on to scene 2.
 	/// </summary>
 	void BtnNext()
 	{

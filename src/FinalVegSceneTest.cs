@@ -25,8 +25,8 @@ public class FinalVegSceneTest : MonoBehaviour
 		// The seed button stays off until all five holes are dug, when StopDigFifth turns it on.
 		GameManager.Instance.b_EnableSeedBtn = false ;
 		GameManager.Instance.i_SeedCount = 0 ;
-		// The veg flags are cleared on entry because GameManager keeps them across scenes. They
-		// are assumed to be set true elsewhere, as each plant gets watered. b_AllVegDone is
+		// The veg flags are cleared on entry because GameManager keeps them across scenes. The
+		// shower's DragVeg sets them true as each plant gets watered. b_AllVegDone is
 		// cleared too, or a second visit would never reach the finale.
 		GameManager.Instance.b_Veg1Done = false;
 		GameManager.Instance.b_Veg2Done = false;
@@ -132,8 +132,8 @@ public class FinalVegSceneTest : MonoBehaviour
 				Destroy(GameObject.Find("Picker").GetComponent<DragFinalScene>());			
 			}
 			
-			// The 3D BoxCollider is destroyed and never added back in this class. Only the 2D
-			// trigger path stays in use.
+			// The 3D BoxCollider is destroyed too; it comes back with DragFinalScene, which
+			// requires it.
 			if(GameObject.Find("Picker").GetComponent<BoxCollider>() != null)
 			{
 				Destroy(GameObject.Find("Picker").GetComponent<BoxCollider>());			
@@ -155,7 +155,7 @@ public class FinalVegSceneTest : MonoBehaviour
 			// this object, and that step arms the next hole. Renaming that method breaks the chain
 			// quietly, because iTween finds it by its string name.
 			iTween.ScaleTo(GameObject.Find("Dig1"),iTween.Hash("scale",new Vector3(0.5f,0.5f,0f),"easeType",iTween.EaseType.linear,"time",3f,"oncomplete","StopDigFirst","oncompletetarget",this.gameObject));
-			// Removes the bouncing tween that DownArrowEffect is assumed to have added, so the
+			// Removes the bouncing tween that DownArrowEffect added, so the
 			// arrow can be parked off to the side. Each Stop callback adds DownArrowEffect again.
 			Destroy (GameObject.Find("HelpArrow").GetComponent<iTween>());
 			GameObject.Find ("HelpArrow").transform.position = new Vector2 (-4.4f,-0.55f);
@@ -523,7 +523,7 @@ public class FinalVegSceneTest : MonoBehaviour
 
 	/// <summary>
 	/// After the fifth fill, watering starts. The shower slides in, and the plant flags checked in
-	/// Update are assumed to be set by its DragVeg.
+	/// Update are set by its DragVeg.
 	/// </summary>
 	void StopSandFifth()
 	{
@@ -539,7 +539,7 @@ public class FinalVegSceneTest : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Called by name, assumed to come from the seed button. The flag is cleared at once so extra
+	/// Called by name from the seed button. The flag is cleared at once so extra
 	/// taps do nothing while a sow runs. It is set again by EnableSeedBtn when the pack has moved
 	/// to the next hole, after the 3 s delay and the 0.8 s move.
 	/// </summary>
@@ -569,7 +569,7 @@ public class FinalVegSceneTest : MonoBehaviour
 	void StopSeedParticle()
 	{
 		// This stops the object named "SeedParticle", while SeedBtn plays the pack's first child.
-		// These are assumed to be the same object.
+		// These are the same object.
 		GameObject.Find ("SeedParticle").GetComponent<ParticleSystem>().Stop();
 		if(GameManager.Instance.i_SeedCount == 1)
 		{
